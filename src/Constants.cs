@@ -1,0 +1,3 @@
+public class Constants {
+	public static bool LevelOver;
+}
