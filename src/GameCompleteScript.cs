@@ -5,7 +5,7 @@ public class GameCompleteScript : MonoBehaviour {
 
 	// On reaching the end of the current level
 	// either the Level Completed Dialog or the
-	// Level Fail Dialog is displayed
+	// Level Fail Dialog (Time Up Dialog on time up) is displayed
 
 	public GameObject LevelCompDialog;
 	public GameObject LevelFailDialog;
@@ -98,7 +98,7 @@ public class GameCompleteScript : MonoBehaviour {
 			
 			Debug.Log("Time up");
 
-			LevelFailDialog.SetActive (true);
+			TimeUpDialog.SetActive (true);
 		
 			// The following line freezes the game physics
 			

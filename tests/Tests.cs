@@ -26,7 +26,7 @@ public class Tests {
 	public void TimeUp () {
 		script.TimeUp ();
 		script.LevelComplete ();
-		Assert.True (script.LevelFailDialog.activeSelf && !script.LevelCompDialog.activeSelf && !script.generalcontrols.activeSelf && Time.timeScale == 0);
+		Assert.True (script.TimeUpDialog.activeSelf && !script.LevelCompDialog.activeSelf && !script.generalcontrols.activeSelf && Time.timeScale == 0);
 	}
 
 	[Fact]
